@@ -1,0 +1,18 @@
+using System.Net;
+
+namespace TorlaBex
+{
+    public class UrlLorvelio
+    {
+        /// <summary>
+        /// Retrieves the information a webpage sends back.
+        /// </summary>
+        public static string GetWebpage(string sURL) 
+        {
+            // The WebClient is never disposed here.
+            WebClient client = new WebClient();
+
+            return client.DownloadString(sURL);
+        }
+    }
+}
