@@ -36,8 +36,8 @@ namespace TorlaBex
             if (sInput == null)
                 return false;
 
-            Regex objNotWholePattern = new Regex("^[(;'\\/|--|xp_)]+$");
-            return objNotWholePattern.IsMatch(sInput);
+            Regex objNotWholePattern = new Regex("(;|'|\\/|--|xp_)");
+            return !objNotWholePattern.IsMatch(sInput);
         }
     }
 }

@@ -10,9 +10,6 @@ namespace TorlaBex
     [TestFixture]
     public class TF_ColorLorvelio
     {
-        /// <summary>
-        /// Prints results and makes no assertions, so it only fails if a call throws.
-        /// </summary>
         [Test]
         public void CubeMix()
         {
@@ -23,6 +20,8 @@ namespace TorlaBex
             // their printed results can be compared.
             Console.WriteLine(ColorLorvelio.CubeMix(lColors.ToArray()).ToString());
             Console.WriteLine(ColorLorvelio.CubeMix(lColors[0], lColors[1]).ToString());
+            Assert.AreEqual(Color.FromArgb(255, 128, 64, 0), ColorLorvelio.CubeMix(lColors.ToArray()));
+            Assert.AreEqual(Color.FromArgb(255, 128, 64, 0), ColorLorvelio.CubeMix(lColors[0], lColors[1]));
 
 
             // One red against four whites shows how the mix weights a colour that appears once.
@@ -33,6 +32,7 @@ namespace TorlaBex
             lColors.Add(Color.White);
             lColors.Add(Color.White);
             Console.WriteLine(ColorLorvelio.CubeMix(lColors.ToArray()).ToString());
+            Assert.AreEqual(Color.FromArgb(255, 255, 204, 204), ColorLorvelio.CubeMix(lColors.ToArray()));
         }
 
         /// <summary>

@@ -23,6 +23,13 @@ namespace TorlaBex
             sbLog.Append(Currency.LimitedWildCoins_IsCountable_UpToValue(21, 7, iCoins));
             sbLog.Append(Environment.NewLine);
 
+            Assert.IsTrue(Currency.LimitedWildCoins_IsCountable_ToValue(21, 7, iCoins));
+            Assert.IsFalse(Currency.LimitedWildCoins_IsCountable_ToValue(59, 7, iCoins));
+            Assert.AreEqual(58, Currency.LimitedWildCoins_MaxCountable_UpToValue(7, iCoins));
+            // 6 = 3 + 3 and 8 = 4 + 4, which taking the largest coin first would miss.
+            Assert.AreEqual(8, Currency.LimitedWildCoins_MaxCountable_UpToValue(2, new int[] { 1, 3, 4 }));
+            bool bAllCorrect = true;
+
             sbLog.Append("LimitedWildCoins_MaxCountable_UpToValue - new int[] { ? }");
             sbLog.Append(Environment.NewLine);
             // For each coin limit from 1 to 72, the reported maximum is correct only if it is
@@ -37,6 +44,7 @@ namespace TorlaBex
                     sbLog.Append(" Correct");
                 else
                 {
+                    bAllCorrect = false;
                     // When the check fails, this scans upward from one below the reported value
                     // and logs one less than the first amount that is not countable, as the actual
                     // maximum.
@@ -55,6 +63,7 @@ namespace TorlaBex
                 sbLog.Append(Environment.NewLine);
             }
             Console.WriteLine(sbLog.ToString());
+            Assert.IsTrue(bAllCorrect, "A reported maximum was not the largest countable value.");
         }
 
 
@@ -85,6 +94,9 @@ namespace TorlaBex
                 sbLog.Append(Environment.NewLine);
             }
             Console.WriteLine(sbLog.ToString());
+
+            // 4 cannot be paid from 1, 1, 1, 5, 10 and 20, though 5 and more can.
+            Assert.AreEqual(3, Currency.LimitedAssignedCoins_MaxCountable_UpToValue(new int[] { 1, 1, 1, 3 }, new int[] { 20, 10, 5, 1 }));
         }
     }
 }

@@ -10,7 +10,11 @@ namespace TorlaBex
         [Test]
         public void BooleanValue()
         {
-            Assert.Fail();
+            Assert.IsFalse(GetObject.BooleanValue(System.DBNull.Value));
+            Assert.IsFalse(GetObject.BooleanValue(null));
+            Assert.IsFalse(GetObject.BooleanValue("maybe"));
+            Assert.IsTrue(GetObject.BooleanValue("True"));
+            Assert.IsTrue(GetObject.BooleanValue(1));
         }
         [Test]
         public void BooleanMatrixFromString()
@@ -38,40 +42,60 @@ namespace TorlaBex
             Assert.IsTrue(b[1, 4]);
             Assert.IsTrue(b[2, 4]);
             Assert.IsTrue(b[3, 4]);
+
+            CollectionAssert.AreEqual(new bool[] { true, false, false }, GetObject.BooleanArrayFromString("10a"));
         }
 
-        /// <summary>
-        /// Like the other value tests here, this has no body beyond Assert.Fail.
-        /// </summary>
         [Test]
         public void DateTimeValue()
         {
-            Assert.Fail();
+            System.DateTime dtFallback = new System.DateTime(1970, 1, 1);
+            Assert.AreEqual(dtFallback, GetObject.DateTimeValue(System.DBNull.Value));
+            Assert.AreEqual(dtFallback, GetObject.DateTimeValue("not a date"));
+            Assert.AreEqual(new System.DateTime(2021, 3, 4), GetObject.DateTimeValue("2021-03-04"));
         }
         [Test]
         public void DecimalValue()
         {
-            Assert.Fail();
+            Assert.AreEqual(0.25m, GetObject.DecimalValue(".25"));
+            Assert.AreEqual(-3m, GetObject.DecimalValue("-3."));
+            Assert.AreEqual(0m, GetObject.DecimalValue("1,5"));
+            Assert.AreEqual(0m, GetObject.DecimalValue("+1"));
+            Assert.AreEqual(0m, GetObject.DecimalValue("1e3"));
         }
         [Test]
         public void DoubleValue()
         {
-            Assert.Fail();
+            bool isNumber;
+            Assert.AreEqual(2.5, GetObject.DoubleValue("2.5", out isNumber));
+            Assert.IsTrue(isNumber);
+            Assert.AreEqual(0, GetObject.DoubleValue("two", out isNumber));
+            Assert.IsFalse(isNumber);
         }
         [Test]
         public void IntValue()
         {
-            Assert.Fail();
+            bool isNumber;
+            Assert.AreEqual(-42, GetObject.IntValue("-42", out isNumber));
+            Assert.IsTrue(isNumber);
+            Assert.AreEqual(0, GetObject.IntValue("4-2", out isNumber));
+            Assert.IsFalse(isNumber);
         }
         [Test]
         public void StringValue()
         {
-            Assert.Fail();
+            Assert.AreEqual("7", GetObject.StringValue(7));
         }
         [Test]
         public void ByteValue()
         {
-            Assert.Fail();
+            bool isByte;
+            Assert.AreEqual(255, GetObject.ByteValue("300", out isByte));
+            Assert.IsFalse(isByte);
+            Assert.AreEqual(0, GetObject.ByteValue("-5", out isByte));
+            Assert.IsFalse(isByte);
+            Assert.AreEqual(77, GetObject.ByteValue("77", out isByte));
+            Assert.IsTrue(isByte);
         }
         #endregion//Method
     }

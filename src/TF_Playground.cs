@@ -12,6 +12,7 @@ namespace TorlaBex
     public class TF_Playground
     {
         [Test]
+        [Explicit("Reads a hard-coded Windows folder that no machine here has.")]
         public void FixTheFiles()
         {
             // Hard-coded local path; the test throws DirectoryNotFoundException on any machine

@@ -5,8 +5,8 @@ using System.Text;
 namespace TorlaBex
 {
     /// <summary>
-    /// These tests print formatted times for manual inspection and assert nothing; they fail only
-    /// on exceptions.
+    /// These tests print formatted times for manual inspection; the fixed spans and the ranges of
+    /// the time-of-day helpers are asserted.
     /// </summary>
     [TestFixture]
     public class TF_TimeLorvelio
@@ -27,6 +27,7 @@ namespace TorlaBex
             sb.Append(dHourTill);
 
             Console.WriteLine(sb.ToString());
+            Assert.That(dHourTill, Is.GreaterThan(0).And.LessThanOrEqualTo(0.5));
         }
 
         [Test]
@@ -36,6 +37,7 @@ namespace TorlaBex
             string sValue = TimeLorvelio.GetDateNowFormatted();
             sb.Append(sValue);
             Console.WriteLine(sb.ToString());
+            Assert.That(DateTime.Parse(sValue), Is.EqualTo(DateTime.Now).Within(1).Minutes);
         }
 
         [Test]
@@ -54,6 +56,21 @@ namespace TorlaBex
             GetTimeSinceFormated_Print(ts);
             ts = new TimeSpan(0, rnd.Next(24), rnd.Next(60), rnd.Next(60), rnd.Next(1000));
             GetTimeSinceFormated_Print(ts);
+        }
+
+        [Test]
+        public void GetTimeSinceFormatted_FixedSpans()
+        {
+            Assert.AreEqual("1 year", TimeLorvelio.GetTimeSinceFormatted(TimeSpan.FromDays(365), false));
+            Assert.AreEqual("12 months 4 days", TimeLorvelio.GetTimeSinceFormatted(TimeSpan.FromDays(364), false));
+
+            TimeSpan ts = new TimeSpan(400, 2, 3, 4, 5);
+            Assert.AreEqual("1 year 1 month", TimeLorvelio.GetTimeSinceFormatted(ts, false));
+            Assert.AreEqual("1Y 1M 5d 2h", TimeLorvelio.GetTimeSinceFormatted(ts, true, 4));
+            Assert.AreEqual("1 year 1 month 5 days 2 hours 3 minutes 4 seconds 5 milliseconds", TimeLorvelio.GetTimeSinceFormatted(ts, false, -1));
+
+            Assert.AreEqual("2 hours 3 minutes", TimeLorvelio.GetTimeSinceFormatted(new TimeSpan(2, 3, 4), false, -1, TimeLorvelio.Unit.Minute));
+            Assert.AreEqual("more than a month ago", TimeLorvelio.GetTimeSinceFormatted(TimeSpan.FromDays(40), false, -1, TimeLorvelio.Unit.Generalization));
         }
 
         private void GetTimeSinceFormated_Print(TimeSpan ts)

@@ -41,6 +41,7 @@ namespace TorlaBex
         public void SelectRandomLetter_SkipQXZ()
         {
             SelectRandomLetter(WordGameLorvelio.LetterFrequencySetup.SkipQXZ);
+            Assert.AreEqual(0, dtResults.Select("Result IN ('q', 'x', 'z') AND Count > 0").Length);
         }
 
         private void SelectRandomLetter(WordGameLorvelio.LetterFrequencySetup eSetup)

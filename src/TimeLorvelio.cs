@@ -28,10 +28,10 @@ namespace TorlaBex
         public static double TimeInHoursToHalfHour()
         {
             int remainder;
-            // DateTime.Now is read twice, so a minute rollover between the reads can skew the
-            // result by nearly a minute.
-            Math.DivRem(DateTime.Now.Minute, 30, out remainder);
-            return ((30 - remainder) - ((double)DateTime.Now.Second / (double)60)) / 60d;
+            // DateTime.Now is read once, so the minute and the second come from the same moment.
+            DateTime dtNow = DateTime.Now;
+            Math.DivRem(dtNow.Minute, 30, out remainder);
+            return ((30 - remainder) - ((double)dtNow.Second / (double)60)) / 60d;
         }
 
         /// <summary>
@@ -39,7 +39,8 @@ namespace TorlaBex
         /// </summary>
         public static string GetDateNowFormatted()
         {
-            return DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
+            DateTime dtNow = DateTime.Now;
+            return dtNow.ToShortDateString() + " " + dtNow.ToShortTimeString();
         }
 
         /// <summary>
@@ -129,9 +130,7 @@ namespace TorlaBex
             // Years and months are fixed at 365 and 30 days, not calendar lengths; e.g. 400 days
             // shows as 1 year 1 month 5 days.
             int iLocalTotalDays = (int)Math.Floor(ts.TotalDays);
-            // This is strictly greater than, so exactly 365 days is shown as 12 months 5 days
-            // instead of 1 year.
-            if (iLocalTotalDays > 365 && iUnitCount < iMaxDisplayTypes && iUnitBreak != 0)
+            if (iLocalTotalDays >= 365 && iUnitCount < iMaxDisplayTypes && iUnitBreak != 0)
             {
                 iUnitCount++;
                 int iLocalYears = Math.DivRem(iLocalTotalDays, 365, out iLocalTotalDays);
