@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions; 
 
 namespace TorlaBex
@@ -82,7 +83,7 @@ namespace TorlaBex
                    if (aTemp[0].Trim().Length == 0) {
                         aTemp[0] =  "0";
                     }
-                    if (aTemp[1].Trim().Length != 0) {
+                    if (aTemp[1].Trim().Length != 0 || aTemp.Length > 2) {
                         sTemp = String.Join(".", aTemp);
                 } else {
                         sTemp = aTemp[0];
@@ -102,7 +103,7 @@ namespace TorlaBex
 
             if (isNumber.IsMatch(sTemp))
             {
-                retVal = Convert.ToDecimal(sTemp);
+                retVal = Convert.ToDecimal(sTemp, CultureInfo.InvariantCulture);
             } 
 
             return retVal;
@@ -117,7 +118,7 @@ namespace TorlaBex
 
             if (isNumber.IsMatch(sTemp))
             {
-                retVal = Convert.ToDouble(sTemp);
+                retVal = Convert.ToDouble(sTemp, CultureInfo.InvariantCulture);
             } 
 
             return retVal;
@@ -133,7 +134,7 @@ namespace TorlaBex
 
             if (regexIsNumber.IsMatch(sTemp))
             {
-                retVal = Convert.ToDouble(sTemp);
+                retVal = Convert.ToDouble(sTemp, CultureInfo.InvariantCulture);
                 isNumber = true;
             }
 

@@ -101,8 +101,8 @@ namespace TorlaBex
         }
 
         /// <summary>
-        /// JArray.Contains compares against element values, not keys, so this looks for a matching
-        /// element before indexing by name.
+        /// Looks for each alternative in the array's object elements and returns its value from
+        /// the first element that holds it.
         /// </summary>
         public static string JSONGetFirstAvailableSetting(JArray oJObject, string ssSettings)
         {
@@ -111,9 +111,8 @@ namespace TorlaBex
 
             foreach (string sSetting in ssSettings.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                if (oJObject.Contains(sSetting)) sValue = oJObject[sSetting].ToString();
-                else if (oJObject.Contains(sSetting.ToLower())) sValue = oJObject[sSetting.ToLower()].ToString();
-                else if (oJObject.Contains(sSetting.ToUpper())) sValue = oJObject[sSetting.ToUpper()].ToString();
+                JToken oFound = oJObject.Children<JObject>().Select(o => o[sSetting] ?? o[sSetting.ToLower()] ?? o[sSetting.ToUpper()]).FirstOrDefault(t => t != null);
+                if (oFound != null) sValue = oFound.ToString();
                 if (sValue.Length > 0)
                 {
                     sb.Append(sSetting);

@@ -64,6 +64,21 @@ namespace TorlaBex
             Assert.AreEqual(0m, GetObject.DecimalValue("1e3"));
         }
         [Test]
+        public void DottedNumbersUnderCommaCulture()
+        {
+            System.Globalization.CultureInfo ciBefore = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.AreEqual(2.5m, GetObject.DecimalValue("2.5"));
+                Assert.AreEqual(2.5, GetObject.DoubleValue("2.5"));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = ciBefore;
+            }
+        }
+        [Test]
         public void DoubleValue()
         {
             bool isNumber;

@@ -17,6 +17,14 @@ namespace TorlaBex
         }
 
         [Test]
+        public void JSONGetFirstAvailableSettingInArray()
+        {
+            JArray oServers = JArray.Parse("[{\"host\": \"first\"}, {\"port\": \"8080\"}]");
+            Assert.AreEqual("8080", JSONLorvelio.JSONGetFirstAvailableSetting(oServers, "missing|Port"));
+            Assert.AreEqual("", JSONLorvelio.JSONGetFirstAvailableSetting(oServers, "missing"));
+        }
+
+        [Test]
         public void JSONParseJObject()
         {
             Assert.AreEqual(0, JSONLorvelio.JSONParseJObject("  ").Count);

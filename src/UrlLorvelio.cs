@@ -9,10 +9,8 @@ namespace TorlaBex
         /// </summary>
         public static string GetWebpage(string sURL) 
         {
-            // The WebClient is never disposed here.
-            WebClient client = new WebClient();
-
-            return client.DownloadString(sURL);
+            using (WebClient client = new WebClient())
+                return client.DownloadString(sURL);
         }
     }
 }
