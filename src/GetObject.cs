@@ -172,8 +172,7 @@ namespace TorlaBex
 
         public static String StringValue(object oValue)
         {
-            String retVal = Convert.ToString(oValue);
-            return retVal;
+            return Convert.ToString(oValue);
         }
 
 
@@ -189,10 +188,8 @@ namespace TorlaBex
         /// </summary>
         public static byte ByteValue(object oValue, out bool isByte)
         {
-            bool temp;
-            int iTemp = IntValue(oValue, out temp);
+            int iTemp = IntValue(oValue, out isByte);
 
-            isByte = temp;
             if ((iTemp > 255) || (iTemp < 0))
                 isByte = false;
 

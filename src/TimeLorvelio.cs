@@ -31,7 +31,7 @@ namespace TorlaBex
             // DateTime.Now is read once, so the minute and the second come from the same moment.
             DateTime dtNow = DateTime.Now;
             Math.DivRem(dtNow.Minute, 30, out remainder);
-            return ((30 - remainder) - ((double)dtNow.Second / (double)60)) / 60d;
+            return ((30 - remainder) - (dtNow.Second / 60d)) / 60d;
         }
 
         /// <summary>

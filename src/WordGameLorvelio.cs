@@ -72,7 +72,7 @@ namespace TorlaBex
 
             // Guards against a weight table whose length does not match the 26 letters; any other
             // length yields a space.
-            if (oaLetter.Length == 26) return allENLetters.Substring(iLetter, 1).ToCharArray()[0];
+            if (oaLetter.Length == allENLetters.Length) return allENLetters[iLetter];
             return ' ';
         }
     }
