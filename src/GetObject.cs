@@ -35,9 +35,9 @@ namespace TorlaBex
             bool[,] baRetVal = new bool[saValue[0].Length, saValue.Length];
             for (int y = 0; y < saValue.Length; y++)
             {
-                char[] ssa = saValue[y].ToCharArray();
+                char[] caRow = saValue[y].ToCharArray();
                 for (int x = 0; x < saValue[0].Length; x++)
-                    baRetVal[x, y] = ssa[x] == '1';
+                    baRetVal[x, y] = caRow[x] == '1';
             }
             return baRetVal;
         }
@@ -45,9 +45,9 @@ namespace TorlaBex
         public static bool[] BooleanArrayFromString(string sValue)
         {
             if (sValue.Length == 0) return new bool[0];
-            char[] ssa = sValue.ToCharArray();
+            char[] caValue = sValue.ToCharArray();
             bool[] baRetVal = new bool[sValue.Length];
-            for (int x = 0; x < sValue.Length; x++) baRetVal[x] = ssa[x] == '1';
+            for (int x = 0; x < sValue.Length; x++) baRetVal[x] = caValue[x] == '1';
             return baRetVal;
         }
 

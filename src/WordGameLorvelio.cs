@@ -56,14 +56,14 @@ namespace TorlaBex
         /// </summary>
         public static char SelectRandomLetter(LetterFrequencySetup eSetup, Random _rng)
         {
-            int[] oaLetter = GetRNGSetup(eSetup);
+            int[] iaWeights = GetRNGSetup(eSetup);
             int iTotal = 0;
-            foreach (int i in oaLetter) iTotal += i;
+            foreach (int i in iaWeights) iTotal += i;
             // Next's upper bound is exclusive, so the draw is always below the total and the loop
             // always breaks before running off the end.
             int iRNG = _rng.Next(0, iTotal);
             int iLetter = 0;
-            foreach (int i in oaLetter)
+            foreach (int i in iaWeights)
             {
                 iRNG -= i;
                 if (iRNG < 0) break;
@@ -72,7 +72,7 @@ namespace TorlaBex
 
             // Guards against a weight table whose length does not match the 26 letters; any other
             // length yields a space.
-            if (oaLetter.Length == allENLetters.Length) return allENLetters[iLetter];
+            if (iaWeights.Length == allENLetters.Length) return allENLetters[iLetter];
             return ' ';
         }
     }
