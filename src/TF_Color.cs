@@ -15,21 +15,21 @@ namespace TorlaBex
         [Test]
         public void CubeMix()
         {
-            List<System.Drawing.Color> cs = new List<System.Drawing.Color>();
-            cs.Add(System.Drawing.Color.Red);
-            cs.Add(System.Drawing.Color.Green);
+            List<System.Drawing.Color> lColors = new List<System.Drawing.Color>();
+            lColors.Add(System.Drawing.Color.Red);
+            lColors.Add(System.Drawing.Color.Green);
             // Both forms get Red and Green, so these two printed lines can be compared with each
             // other.
-            Console.WriteLine(ColorLorvelio.CubeMix(cs.ToArray()).ToString());
-            Console.WriteLine(ColorLorvelio.CubeMix(cs[0], cs[1]).ToString());
+            Console.WriteLine(ColorLorvelio.CubeMix(lColors.ToArray()).ToString());
+            Console.WriteLine(ColorLorvelio.CubeMix(lColors[0], lColors[1]).ToString());
             // Red with four Whites goes only through the array form.
-            cs = new List<System.Drawing.Color>();
-            cs.Add(System.Drawing.Color.Red);
-            cs.Add(System.Drawing.Color.White);
-            cs.Add(System.Drawing.Color.White);
-            cs.Add(System.Drawing.Color.White);
-            cs.Add(System.Drawing.Color.White);
-            Console.WriteLine(ColorLorvelio.CubeMix(cs.ToArray()).ToString());
+            lColors = new List<System.Drawing.Color>();
+            lColors.Add(System.Drawing.Color.Red);
+            lColors.Add(System.Drawing.Color.White);
+            lColors.Add(System.Drawing.Color.White);
+            lColors.Add(System.Drawing.Color.White);
+            lColors.Add(System.Drawing.Color.White);
+            Console.WriteLine(ColorLorvelio.CubeMix(lColors.ToArray()).ToString());
         }
     }
 }

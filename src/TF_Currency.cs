@@ -70,14 +70,14 @@ namespace TorlaBex
         [Test]
         public void LimitedAssignedCoins()
         {
-            Random rR = new Random();
+            Random rng = new Random();
             StringBuilder sbLog = new StringBuilder();
 
             for (int iTest = 0; iTest < 20; iTest++)
             {
                 // Random counts from 0 to 4 per coin, in the same order as the values 20, 10, 5
                 // and 1, so each run prints different results.
-                int[] iTestCoins = new int[] { rR.Next(5), rR.Next(5), rR.Next(5), rR.Next(5) };
+                int[] iTestCoins = new int[] { rng.Next(5), rng.Next(5), rng.Next(5), rng.Next(5) };
                 int iValue = Currency.LimitedAssignedCoins_MaxCountable_UpToValue(iTestCoins, new int[] { 20, 10, 5, 1 });
 
                 sbLog.Append("V: ");

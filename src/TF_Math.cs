@@ -114,13 +114,13 @@ namespace TorlaBex
             //Test if MillisecondsSinceStartOfYearToInt() works for out of bounds numbers in the test here
             //Test if the parsing will throw any exceptions for int.Max and int.Min numbers.
 
-            long lOutOfBoundMax = ((long)UInt32.MaxValue + (long)4);
+            long lOutOfBoundMax = ((long)UInt32.MaxValue + 4);
             // Runs numbers from just under to just over UInt32.MaxValue to check that the
             // remainder minus int.MaxValue always fits in an int.
-            long lOutOfBoundMin = ((long)UInt32.MaxValue - (long)6);
+            long lOutOfBoundMin = ((long)UInt32.MaxValue - 6);
             // The divisor 2 * int.MaxValue keeps the remainder in 0..2*int.MaxValue-1, so
             // subtracting int.MaxValue gives -int.MaxValue..int.MaxValue-1.
-            long lDivisor = ((long)int.MaxValue * (long)2);
+            long lDivisor = ((long)int.MaxValue * 2);
             long lNum;
             long lRemainder;
             try
@@ -128,7 +128,7 @@ namespace TorlaBex
                 for (lNum = 0; lNum < 5; lNum++)
                 {
                     Math.DivRem(lNum, lDivisor, out lRemainder);
-                    lRemainder = lRemainder - (long)int.MaxValue;
+                    lRemainder = lRemainder - int.MaxValue;
 
                     // The int cast truncates silently when the value is out of range, so a
                     // mismatch here exposes overflow instead of throwing.
@@ -138,7 +138,7 @@ namespace TorlaBex
                 for (lNum = lOutOfBoundMin; lNum < lOutOfBoundMax; lNum++)
                 {
                     Math.DivRem(lNum, lDivisor, out lRemainder);
-                    lRemainder = lRemainder - (long)int.MaxValue;
+                    lRemainder = lRemainder - int.MaxValue;
 
                     Assert.AreEqual(lRemainder, (long)((int)lRemainder));
                 }

@@ -18,16 +18,14 @@ namespace TorlaBex
             // Hard-coded local path; the test throws DirectoryNotFoundException on any machine
             // without it.
             string[] sFiles = Directory.GetFiles(@"C:\My Work\2015.04.08Recovery\", "*.json");
-            string sFile;
             string sNewFile;
             string sCurrentFileName;
             StringBuilder sb;
             int iPos;
             string sInnerData;
 
-            foreach (string sFile_ in sFiles)
+            foreach (string sFile in sFiles)
             {
-                sFile = sFile_;
                 sCurrentFileName = sFile.Substring(sFile.LastIndexOf(@"\") + 1);
 
                 // Only files whose names carry this prefix are processed.
@@ -91,11 +89,8 @@ namespace TorlaBex
         }
 
         [Test]
-        public void d()
+        public void ForLoopCounts()
         {
-            int iTotal = 0;
-            int iTotal2 = 0;
-
             // Prints iteration counts for a half-open loop: (0,4) gives 4, (4,3) and (4,4) give 0,
             // and (4,5) gives 1.
             forloop(0, 4);

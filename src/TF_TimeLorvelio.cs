@@ -79,7 +79,6 @@ namespace TorlaBex
             // Generalization ".
             int iPad = 25;
             StringBuilder sb = new StringBuilder();
-            Random rnd = new Random();
 
             sb.Append("false ".PadRight(iPad));
             sb.Append(TimeLorvelio.GetTimeSinceFormatted(ts, false));

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using NUnit.Framework;
 using System.Data;
-using TorlaBex;
 
 namespace TorlaBex
 {
@@ -54,8 +53,8 @@ namespace TorlaBex
 
             // Seeds every letter with count 0, so letters that are never drawn still show up as
             // rows.
-            for (int i = 0; i < 26; i++)
-                UpdateResults("abcdefghijklmnopqrstuvwxyz".Substring(i, 1).ToCharArray()[0], false);
+            for (int i = 0; i < WordGameLorvelio.allENLetters.Length; i++)
+                UpdateResults(WordGameLorvelio.allENLetters[i], false);
 
             // The sample size is fixed at 9001 draws; the frequencies are printed, not asserted.
             int iLoops = 9001;
@@ -116,7 +115,7 @@ namespace TorlaBex
             foreach (DataRow dr in dtResults.Rows)
             {
                 // A zero iResultCount gives NaN in float division instead of throwing.
-                dr[2] = (float)Convert.ToInt32(dr[1]) / (float)iResultCount;
+                dr[2] = (float)Convert.ToInt32(dr[1]) / iResultCount;
             }
         }
         #endregion
@@ -130,8 +129,8 @@ namespace TorlaBex
             dtResults.Columns.Add("Percent", typeof(float));
             iResultCount = 0;
 
-            for (int i = 0; i < 26; i++)
-                UpdateResults("abcdefghijklmnopqrstuvwxyz".Substring(i, 1).ToCharArray()[0], false);
+            for (int i = 0; i < WordGameLorvelio.allENLetters.Length; i++)
+                UpdateResults(WordGameLorvelio.allENLetters[i], false);
 
             // Needs a local word list at this path; empty lines are skipped by the length check
             // below.

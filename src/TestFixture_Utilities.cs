@@ -11,7 +11,7 @@ namespace TorlaBex
     {
         public static void ConsoleWrite_Table(DataTable dtTable, string sTableName)
         {
-            bool b2 = true;
+            bool bFirstValue = true;
             int iRow = 1;
 
             // Prints the header, the column names, then each row as "R<n>: " with comma-separated
@@ -23,8 +23,8 @@ namespace TorlaBex
             Console.Write("\nCol ");
             foreach (DataColumn dcColumn in dtTable.Columns)
             {
-                if (b2)
-                    b2 = false;
+                if (bFirstValue)
+                    bFirstValue = false;
                 else
                     Console.Write(", ");
 
@@ -35,15 +35,15 @@ namespace TorlaBex
 
             foreach (DataRow dr in dtTable.Rows)
             {
-                b2 = true;
+                bFirstValue = true;
                 Console.Write("R");
                 Console.Write(iRow);
                 Console.Write(": ");
                 int j = dr.ItemArray.Length;
                 for (int k = 0; k < j; k++)
                 {
-                    if (b2)
-                        b2 = false;
+                    if (bFirstValue)
+                        bFirstValue = false;
                     else
                         Console.Write(", ");
 
