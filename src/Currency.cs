@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 namespace TorlaBex
 {
@@ -32,7 +31,7 @@ namespace TorlaBex
         /// </summary>
         public static int LimitedWildCoins_MaxCountable_UpToValue(int iMaxCoins, int[] iaCoins)
         {
-            int[] iaFewest = FewestWildCoins(iMaxCoins * iaCoins.Max() + 1, iaCoins);
+            int[] iaFewest = FewestWildCoins(iMaxCoins * MathLorvelio.MaxMany(iaCoins) + 1, iaCoins);
             int iAmount = 1;
             while (iaFewest[iAmount] <= iMaxCoins) iAmount++;
             return iAmount - 1;
